@@ -898,9 +898,7 @@ namespace callactalldet_
 			}
 			catch (Exception exp)
 			{
-				// This records under PreProcess1 and ILBO0011 although the method is a PreProcess2
-				// stage, so messages from here carry the PreProcess1 label.
-				FillMessageObject("callactadetepmain : PreProcess1()", "ILBO0011", exp.Message);
+				FillMessageObject("callactadetepmain : PreProcess2()", "ILBO0012", exp.Message);
 				throw (new Exception(exp.Message, exp));
 			}
 		}
@@ -958,9 +956,7 @@ namespace callactalldet_
 			}
 			catch (Exception exp)
 			{
-				// This records under PreProcess1 and ILBO0011 although the method is a PreProcess3
-				// stage, so messages from here carry the PreProcess1 label.
-				FillMessageObject("callactadetepmain : PreProcess1()", "ILBO0011", exp.Message);
+				FillMessageObject("callactadetepmain : PreProcess3()", "ILBO0013", exp.Message);
 				throw (new Exception(exp.Message, exp));
 			}
 		}

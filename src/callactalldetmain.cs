@@ -928,7 +928,7 @@ namespace callactalldet_
             }
             catch (Exception exp)
             {
-                this.FillMessageObject("callactalldetmain : PreProcess1()", "ILBO0011", exp.Message);
+                this.FillMessageObject("callactalldetmain : PreProcess2()", "ILBO0012", exp.Message);
                 throw new Exception(exp.Message, exp);
             }
             return true;
@@ -984,7 +984,7 @@ namespace callactalldet_
             }
             catch (Exception exp)
             {
-                this.FillMessageObject("callactalldetmain : PreProcess1()", "ILBO0011", exp.Message);
+                this.FillMessageObject("callactalldetmain : PreProcess3()", "ILBO0013", exp.Message);
                 throw new Exception(exp.Message, exp);
             }
             return true;
