@@ -90,14 +90,13 @@ namespace callactalldet_
         }
 
         /// <summary>
-        /// Returns no global variable for any name. The cast to GlobalVariable does not change the
-        /// null value.
+        /// Returns no global variable for any name.
         /// </summary>
         public IGlobalVariable GetVariable(string sVariable)
         {
             try
             {
-                return (GlobalVariable)null;
+                return null;
             }
             catch (Exception exp)
             {

@@ -35,10 +35,6 @@ namespace Ramco.VW.RT.Web.Core
     {
     }
 
-    public class GlobalVariable : IGlobalVariable
-    {
-    }
-
     public interface ISessionManager
     {
         IMessage GetMessageObject();
