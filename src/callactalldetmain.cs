@@ -1304,7 +1304,7 @@ namespace callactalldet_
                 // expects.
                 IMsg.AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
             }
-            catch (Exception exp)
+            catch (Exception)
             {
 
             }
